@@ -3,8 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using ClassLibrary.IO;
-using ClassLibrary.Utilities;
-using ClassLibrary.SettingManager;
 using System.Security.Principal;
 
 namespace stayfocused2
@@ -53,7 +51,7 @@ namespace stayfocused2
                 System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
 
                 // Blocks until the task list form closes.
-                System.Windows.Forms.Application.Run(new FormTaskList3());
+                System.Windows.Forms.Application.Run(new FormTaskList2());
 
                 if (System.Windows.Forms.Application.MessageLoop)
                 {

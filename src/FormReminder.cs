@@ -3,8 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
-using ClassLibrary.Utilities;
-using ClassLibrary.SettingManager;
 
 
 namespace stayfocused2

@@ -21,6 +21,10 @@ namespace stayfocused2
             this.mnuYESTERDAY = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLatest7DAYS = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuThisMonth = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuStarred = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDone = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAll = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbOrderred = new System.Windows.Forms.ToolStripButton();
             this.tslDate = new System.Windows.Forms.ToolStripLabel();
@@ -29,8 +33,12 @@ namespace stayfocused2
             this.mnuSupport = new System.Windows.Forms.ToolStripMenuItem();
             this.tsBottomToolbar = new MyToolStrip();
             this.tsbAdd = new System.Windows.Forms.ToolStripButton();
+            this.tsbViewReport = new System.Windows.Forms.ToolStripButton();
+            this.tsbSetOption = new System.Windows.Forms.ToolStripButton();
+            this.tstbSearch = new System.Windows.Forms.ToolStripTextBox();
             this.tsbUpgrade = new System.Windows.Forms.ToolStripButton();
-            this.flpTaskContainer = new System.Windows.Forms.FlowLayoutPanel();
+            this.flpTaskContainer = new TaskPanelList();
+            this.flpTagContainer = new System.Windows.Forms.FlowLayoutPanel();
             this.tasksBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.tsTopToolbar.SuspendLayout();
             this.tsBottomToolbar.SuspendLayout();
@@ -70,7 +78,11 @@ namespace stayfocused2
             this.toolStripSeparator3,
             this.mnuYESTERDAY,
             this.mnuLatest7DAYS,
-            this.mnuThisMonth});
+            this.mnuThisMonth,
+            this.toolStripSeparator4,
+            this.mnuStarred,
+            this.mnuDone,
+            this.mnuAll});
             this.tsddbDate.Image = stayfocused2.Properties.Resources.today_26;
             this.tsddbDate.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.tsddbDate.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -143,6 +155,32 @@ namespace stayfocused2
             this.mnuThisMonth.Text = "ThisMonth";
             this.mnuThisMonth.Click += new System.EventHandler(this.mnuThisMonth_Click);
             // 
+            // toolStripSeparator4
+            // 
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            this.toolStripSeparator4.Size = new System.Drawing.Size(148, 6);
+            // 
+            // mnuStarred
+            // 
+            this.mnuStarred.Name = "mnuStarred";
+            this.mnuStarred.Size = new System.Drawing.Size(151, 22);
+            this.mnuStarred.Text = "Starred";
+            this.mnuStarred.Click += new System.EventHandler(this.mnuStarred_Click);
+            // 
+            // mnuDone
+            // 
+            this.mnuDone.Name = "mnuDone";
+            this.mnuDone.Size = new System.Drawing.Size(151, 22);
+            this.mnuDone.Text = "Done";
+            this.mnuDone.Click += new System.EventHandler(this.mnuDone_Click);
+            // 
+            // mnuAll
+            // 
+            this.mnuAll.Name = "mnuAll";
+            this.mnuAll.Size = new System.Drawing.Size(151, 22);
+            this.mnuAll.Text = "All";
+            this.mnuAll.Click += new System.EventHandler(this.mnuAll_Click);
+            // 
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
@@ -207,6 +245,9 @@ namespace stayfocused2
             this.tsBottomToolbar.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.tsBottomToolbar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsbAdd,
+            this.tsbViewReport,
+            this.tsbSetOption,
+            this.tstbSearch,
             this.tsbUpgrade});
             this.tsBottomToolbar.Location = new System.Drawing.Point(0, 716);
             this.tsBottomToolbar.Name = "tsBottomToolbar";
@@ -226,6 +267,32 @@ namespace stayfocused2
             this.tsbAdd.Text = "Task";
             this.tsbAdd.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.tsbAdd.Click += new System.EventHandler(this.tsbAdd_Click);
+            // 
+            // tsbViewReport
+            // 
+            this.tsbViewReport.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbViewReport.Image = stayfocused2.Properties.Resources.chart;
+            this.tsbViewReport.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbViewReport.Name = "tsbViewReport";
+            this.tsbViewReport.Size = new System.Drawing.Size(23, 47);
+            this.tsbViewReport.Text = "tsbViewReport";
+            this.tsbViewReport.Click += new System.EventHandler(this.toolStripButton2_Click);
+            // 
+            // tsbSetOption
+            // 
+            this.tsbSetOption.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbSetOption.Image = stayfocused2.Properties.Resources.option;
+            this.tsbSetOption.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbSetOption.Name = "tsbSetOption";
+            this.tsbSetOption.Size = new System.Drawing.Size(23, 47);
+            this.tsbSetOption.Text = "tsbSetOption";
+            this.tsbSetOption.Click += new System.EventHandler(this.toolStripButton3_Click);
+            // 
+            // tstbSearch
+            // 
+            this.tstbSearch.Name = "tstbSearch";
+            this.tstbSearch.Size = new System.Drawing.Size(120, 47);
+            this.tstbSearch.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tstbSearch_KeyUp);
             // 
             // tsbUpgrade
             // 
@@ -252,6 +319,13 @@ namespace stayfocused2
             this.flpTaskContainer.Tag = "1";
             this.flpTaskContainer.Paint += new System.Windows.Forms.PaintEventHandler(this.flpTaskContainer_Paint);
             // 
+            // flpTagContainer
+            // 
+            this.flpTagContainer.AutoSize = true;
+            this.flpTagContainer.Dock = System.Windows.Forms.DockStyle.Top;
+            this.flpTagContainer.Name = "flpTagContainer";
+            this.flpTagContainer.TabIndex = 3;
+            // 
             // tasksBindingSource
             // 
             this.tasksBindingSource.DataSource = typeof(Tasks);
@@ -262,6 +336,7 @@ namespace stayfocused2
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(591, 766);
             this.Controls.Add(this.flpTaskContainer);
+            this.Controls.Add(this.flpTagContainer);
             this.Controls.Add(this.tsBottomToolbar);
             this.Controls.Add(this.tsTopToolbar);
             this.DoubleBuffered = true;
@@ -290,7 +365,15 @@ namespace stayfocused2
         private System.Windows.Forms.ToolStripButton tsbOrderred;
         private System.Windows.Forms.ToolStripLabel tslDate;
         private System.Windows.Forms.BindingSource tasksBindingSource;
-        private System.Windows.Forms.FlowLayoutPanel flpTaskContainer;
+        private TaskPanelList flpTaskContainer;
+        private System.Windows.Forms.FlowLayoutPanel flpTagContainer;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem mnuStarred;
+        private System.Windows.Forms.ToolStripMenuItem mnuDone;
+        private System.Windows.Forms.ToolStripMenuItem mnuAll;
+        private System.Windows.Forms.ToolStripButton tsbViewReport;
+        private System.Windows.Forms.ToolStripButton tsbSetOption;
+        private System.Windows.Forms.ToolStripTextBox tstbSearch;
         private System.Windows.Forms.ToolStripMenuItem mnuTODAY;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem mnuTOMORROW;

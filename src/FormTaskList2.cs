@@ -6,6 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
+using System.Collections;
+using stayfocused2.Constants;
 
 namespace stayfocused2
 {
@@ -20,10 +22,20 @@ namespace stayfocused2
 
         int _which_day = (int)LOCALE.TODAY;
 
-        FormTimeTicker2 _ftt = null;
-        TaskPanel _RunningTP = null;
         bool _app_needs_to_exit = false;
         int _pre_task_order_by;
+
+        // Shows the current view in the order it is given; tsbOrderred shows it again with it.
+        Action<int> _show_view;
+
+        Option _option;
+        // Today's tasks whose reminder is on and not yet past, checked once a minute.
+        SortedList<long, Task> _tasks_with_reminder = new SortedList<long, Task>();
+        Timer _reminder_timer;
+        System.Windows.Forms.ToolStripItem _mnuHideIcons;
+        System.Windows.Forms.ToolStripItem _mnuHideWins;
+        System.Windows.Forms.ToolStripItem _mnuShowIcons;
+        System.Windows.Forms.ToolStripItem _mnuShowWins;
         #endregion
         #region overridden instance methods
         protected override void Dispose(bool disposing)
@@ -39,12 +51,15 @@ namespace stayfocused2
         {
             InitializeComponent();
 
-            _res_mgr = MyResourceManager.getInstance("stayfocused2");
+            _res_mgr = MyResourceManager.GetInstance("stayfocused2");
 
             _components  = new Container();
-            _form_setting = FormSetting.CreateInstance();
+            _form_setting = FormSetting.GetInstance();
 
             FormSetting.Initizale();
+
+            _option = Option.GetInstance();
+            Option.Initizale();
 
             // The bottom toolbar copies the top toolbar's colour, so both always match.
             tsBottomToolbar.BackColor = tsTopToolbar.BackColor;
@@ -55,6 +70,17 @@ namespace stayfocused2
             tsbOrderred.ToolTipText = _res_mgr.getString("order_by_date_tip");
             tsbOrderred.Image = stayfocused2.Properties.Resources.up_26;
             tsbAdd.ToolTipText = _res_mgr.getString("add_task_tt");
+
+            // The order saved by tsbOrderred is the start order.
+            _task_order_by = _form_setting.OrderBy;
+            if (_task_order_by == 0)
+            {
+                tsbOrderred.Image = stayfocused2.Properties.Resources.down_26;
+                tsbOrderred.ToolTipText = _res_mgr.getString("order_by_date_tip_dec");
+            }
+
+            this.tsbViewReport.ToolTipText = _res_mgr.getString("view_report_button_tip");
+            this.tsbSetOption.ToolTipText = _res_mgr.getString("set_option_button_tip");
 
             // Day and month names come from the current culture and are fixed when the form is
             // built.
@@ -81,31 +107,73 @@ namespace stayfocused2
             notifyIcon1.ContextMenuStrip.RenderMode = System.Windows.Forms.ToolStripRenderMode.ManagerRenderMode;
 
             notifyIcon1.Text = this.Text;
+            // Visible from the start, so that break and reminder tips can show.
+            notifyIcon1.Visible = true;
+
+            // The four hide/show items are offered only while a running task has hidden icons or
+            // windows; OfferTrayItems decides when the menu opens.
+            this._mnuHideWins = notifyIcon1.ContextMenuStrip.Items.Add(_res_mgr.getString("hide_win_menu"), null, MenuHideWinsClicked);
+            _mnuHideWins.Visible = false;
+            _mnuShowWins = notifyIcon1.ContextMenuStrip.Items.Add(_res_mgr.getString("show_win_menu"), null, MenuShowWinsClicked);
+            _mnuShowWins.Visible = false;
+            _mnuHideIcons = notifyIcon1.ContextMenuStrip.Items.Add(_res_mgr.getString("hide_icon_menu"), null, MenuHideIconsClicked);
+            _mnuHideIcons.Visible = false;
+            _mnuShowIcons = notifyIcon1.ContextMenuStrip.Items.Add(_res_mgr.getString("show_icon_menu"), null, MenuShowIconsClicked);
+            _mnuShowIcons.Visible = false;
+            notifyIcon1.ContextMenuStrip.Opening += new CancelEventHandler(OfferTrayItems);
 
             notifyIcon1.ContextMenuStrip.Items.Add(new ToolStripSeparator());
-            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.getInstance("stayfocused").getString("homepage_menu"), null, new System.EventHandler(MenuHomepageClicked));
-            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.getInstance("stayfocused").getString("quickstart_menu"), null, new System.EventHandler(MenuQucikStartClicked));
-            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.getInstance("stayfocused").getString("usermanual_menu"), null, new System.EventHandler(MenuUserManualClicked));
-            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.getInstance("stayfocused").getString("updated_menu"), null, new System.EventHandler(MenuUpdatedClicked));
-            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.getInstance("stayfocused").getString("donation_menu"), null, new System.EventHandler(MenuDonationClicked));
+            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.GetInstance("stayfocused").getString("homepage_menu"), null, new System.EventHandler(MenuHomepageClicked));
+            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.GetInstance("stayfocused").getString("quickstart_menu"), null, new System.EventHandler(MenuQucikStartClicked));
+            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.GetInstance("stayfocused").getString("usermanual_menu"), null, new System.EventHandler(MenuUserManualClicked));
+            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.GetInstance("stayfocused").getString("updated_menu"), null, new System.EventHandler(MenuUpdatedClicked));
+            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.GetInstance("stayfocused").getString("donation_menu"), null, new System.EventHandler(MenuDonationClicked));
             notifyIcon1.ContextMenuStrip.Items.Add(new ToolStripSeparator());
-            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.getInstance("stayfocused").getString("exit_menu"), null, new System.EventHandler(MenuExitClicked));
+            notifyIcon1.ContextMenuStrip.Items.Add(MyResourceManager.GetInstance("stayfocused").getString("exit_menu"), null, new System.EventHandler(MenuExitClicked));
 
             notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(notifyIcon1_MouseDoubleClicked);
+
+            flpTaskContainer.BreakAlert += new TaskPanelList.BreakAlertHandler(ft_BreakTimerTrigger);
+            flpTaskContainer.ReminderAlert += new TaskPanelList.ReminderAlertHandler(flpTaskContainer_ReminderAlert);
+            this.SizeChanged += new EventHandler(FormTaskList2_SizeChanged);
 
             
         }
 
         /// <summary>
-        /// The task data is loaded before the panels are rebuilt, because AddTaskPanels reads
-        /// _tasks. The filter is kept in the Tag for later re-sorting.
+        /// Shows the date view of the filter. The filter is kept in the Tag.
         /// </summary>
         private void InitizaleTaskPanelList(int filter,int order=1)
         {
-            Tasks.Initizale(filter,order);
             flpTaskContainer.Tag = filter;
+            ShowTaskPanelList(o => flpTaskContainer.InitializeByDate(filter, o), order);
+        }
+
+        /// <summary>
+        /// The tasks are loaded from disk again before the panels of the old view are disposed and
+        /// the view's panels are built.
+        /// </summary>
+        private void ShowTaskPanelList(Action<int> view, int order)
+        {
+            _show_view = view;
+            flpTaskContainer.InitializeTasks();
             ClearTaskPanels(flpTaskContainer);
-            AddTaskPanels(flpTaskContainer);
+            view(order);
+
+            foreach (KeyValuePair<long, Task> item in flpTaskContainer.TasksWithReminder)
+            {
+                _tasks_with_reminder[item.Key] = item.Value;
+            }
+        }
+
+        /// <summary>
+        /// A view that is no day: a task created while it shows is not listed in it.
+        /// </summary>
+        private void ShowTaskPanelList(string text, Action<int> view)
+        {
+            this.tslDate.Text = text;
+            this._which_day = 0;
+            ShowTaskPanelList(view, 1);
         }
         #endregion
 
@@ -128,9 +196,17 @@ namespace stayfocused2
             flpTaskContainer.WrapContents = false;
 
             // This must exist before the first list load below, which builds panels from it.
-            _tasks = Tasks.CreateInstance();
+            _tasks = Tasks.GetInstance();
 
-            InitizaleTaskPanelList(3022,1);
+            InitizaleTaskPanelList(13022, _task_order_by);
+
+            InitizaleTagPanels();
+            ApplyHotkeyOption();
+
+            _reminder_timer = new Timer(_components);
+            _reminder_timer.Interval = 60 * 1000;
+            _reminder_timer.Tick += new EventHandler(reminder_timer_Tick);
+            _reminder_timer.Start();
 
             bool isTradingDay = false;
 
@@ -170,147 +246,11 @@ namespace stayfocused2
             // shifts the later indices down.
             for (int i = Container.Controls.Count-1; i>=0;i--)
             { 
-                TaskPanel tp = Container.Controls[i] as TaskPanel; 
+                TaskPanel2 tp = Container.Controls[i] as TaskPanel2; 
                 tp.Dispose();
             }
         }
-        private void AddTaskPanels(Control Container)
-        {
-            // Layout is suspended while all panels are added in one batch, then applied once.
-            flpTaskContainer.SuspendLayout();
-            flpTaskContainer.Controls.AddRange(GetTaskPanels());
-            flpTaskContainer.ResumeLayout(true);
-        }
 
-        private void InitizaleTaskPanel(TaskPanel tp)
-        {
-            tp.TaskIsFocused += new TaskPanel.TaskIsFocusedHandler(tp_TaskIsFocused);
-            tp.TaskIsDeleted += new TaskPanel.TaskDeleteButtonClickHandler(tp_TaskIsDeleted);
-            tp.TaskIsEdited += new TaskPanel.TaskEditButtonClickHandler(tp_TaskIsEdited);
-            tp.TaskIsUnchecked += new TaskPanel.TaskIsUncheckedHandler(tp_TaskIsUnchecked);
-
-            tp.Margin = new Padding(0, 1, 0, 0);
-        }
-
-        private void tp_PreTaskNeed2Stop(TaskPanelEventArgs e)
-        {
-            _ftt.PerformDone();            
-        }
-
-        private Control[] GetTaskPanels()
-        {
-            // The array is sized to the task count, and each task fills exactly one slot.
-            Control[] CP = new Control[_tasks.Count];
-            int n = 0;
-            foreach (Task t in _tasks)
-            {
-                TaskPanel tp = new TaskPanel(t, flpTaskContainer);
-
-                InitizaleTaskPanel(tp);
-
-                CP[n] = tp;
-                n++;
-            }
-
-            return CP;
-        }
-
-        void tp_TaskIsUnchecked(object sender, TaskPanelEventArgs e)
-        {
-            e.Me.Unchecked();
-        }
-
-        void tp_TaskIsEdited(object sender, TaskPanelEventArgs e)
-        {
-            FormTaskSetting fts = new FormTaskSetting(e.Me);
-            fts.TaskIsEdited += new FormTaskSetting.TaskIsEditedHandler(fts_TaskIsEdited);
-            fts.Show(this);
-        }
-
-        /// <summary>
-        /// A task whose date changed is taken off this list, since it may no longer belong to the
-        /// view shown. Otherwise the panel is only refreshed in place.
-        /// </summary>
-        void fts_TaskIsEdited(object sender, TaskPanelEventArgs args,bool dateChanged)
-        {
-            if (dateChanged)
-            {
-                args.Me.Delete();
-            }
-            else
-            {
-                args.Me.UpdateMe();
-            }
-        }
-
-        void tp_TaskIsDeleted(object sender, TaskPanelEventArgs e)
-        {
-            DialogResult res = MessageBox.Show(_res_mgr.getString("delete_task_message"), "Info", MessageBoxButtons.YesNo);
-
-            // The panel is removed only if the user confirms and the stored task is deleted
-            // successfully.
-            if (res == DialogResult.Yes && e.Task.Delete())
-            {
-                e.Me.Delete();
-            }
-        }
-        
-        void tp_TaskIsFocused(object sender, TaskPanelEventArgs e)
-        {
-            // Only one task timer runs at a time, so a running task is finished before the next
-            // one starts.
-            if (_RunningTP != null)
-            {
-                _ftt.PerformDone();
-            }
-
-            // The busy cursor is shown only while the linked files and sites are opening.
-            Cursor = Cursors.AppStarting;
-           
-            LaunchActivies(e);
-
-            Cursor = Cursors.Default;
-
-            // The list is minimized while the timer runs. It is brought back when the timer closes
-            // or the task is done.
-            WindowState = FormWindowState.Minimized;
-
-            _ftt = new FormTimeTicker2(e.Me);
-
-            _ftt.TaskIsDoneTrigger += new FormTimeTicker2.TaskIsDoneHandler(ftt_TaskIsDoneTrigger);
-            _ftt.TimerTickerFormClosed += new FormTimeTicker2.TimerFormTickerClosedHandler(ftt_TimerTickerFormClosed);
-            _ftt.TimeIsUpTrigrrer += new FormTimeTicker2.TimeIsUpHandler(ftt_TimeIsUpTrigrrer);
-
-            _ftt.Show();
-
-            // The running panel is recorded only after the new timer is shown, so the check above
-            // always refers to the previous task.
-            this._RunningTP = e.Me;
-        }
-
-        void ftt_TimeIsUpTrigrrer(FormTimeTicker2 caller)
-        {
-            // Shows a modal mask at 0.7 opacity over the timer that raised the event.
-            new FormAlertMask(0.7, "", caller).ShowDialog();
-        }
-
-        void ftt_TimerTickerFormClosed()
-        {
-            WindowState = FormWindowState.Normal;
-            
-            this.Visible = true;
-        }
-
-        void ftt_TaskIsDoneTrigger(TaskPanelEventArgs e)
-        {
-            e.Task.Save();
-            e.Me.UpdateMe();
-            // Clearing this means the next focused task will not call PerformDone on a finished
-            // timer.
-            _RunningTP = null;
-            WindowState = FormWindowState.Normal;
-            this.Visible = true;
-        }
 
         private void MenuHomepageClicked(Object sender, System.EventArgs e)
         {
@@ -339,7 +279,7 @@ namespace stayfocused2
         private void MenuUpdatedClicked(Object sender, System.EventArgs e)
         {
             string updated_website = String.Concat("http://www.vendor.example/update.php?app=Stayfocused&version=", 
-                Application.ProductVersion.Substring(0, Application.ProductVersion.Length - 2));
+                System.Windows.Forms.Application.ProductVersion.Substring(0, System.Windows.Forms.Application.ProductVersion.Length - 2));
 
             Website web = new Website();
             web.Path = updated_website;
@@ -403,9 +343,7 @@ namespace stayfocused2
             // set to. Otherwise it is saved but not listed.
             if (e.Task.StartDate == _which_day)
             {
-                e.Me.Container2 = flpTaskContainer;
-                e.Me.Add();
-                InitizaleTaskPanel(e.Me);
+                flpTaskContainer.Add(e.Me);
             }
            
         }
@@ -427,23 +365,6 @@ namespace stayfocused2
             
         }
 
-        private void LaunchActivies(TaskPanelEventArgs e)
-        {
-            foreach (Activity a in e.Task.Activities.Items)
-            {
-                switch (a.Type)
-                {
-                    // Only activity types 0 and 5 are opened; any other type is skipped.
-                    case 0:
-                        a.Open();
-                        break;
-                    case 5:
-                        Website w = (Website)a;
-                        w.Open();
-                        break;
-                }
-            }
-        }
 
         #endregion
         #region event handlers
@@ -475,11 +396,11 @@ namespace stayfocused2
                 this.tsbOrderred.ToolTipText = _res_mgr.getString("order_by_date_tip_dec");
             }
 
-            // The Tag holds the current filter set by InitizaleTaskPanelList. It is parsed from
-            // text because the designer stores it as the string "1".
-            int filter = int.Parse(flpTaskContainer.Tag.ToString());
+            // The order is kept for TaskPanelList.Add, the report and the next start.
+            _form_setting.OrderBy = this._task_order_by;
+            _form_setting.Save();
 
-            this.InitizaleTaskPanelList(filter, this._task_order_by);
+            this.ShowTaskPanelList(_show_view, this._task_order_by);
         }
 
         #endregion
@@ -491,7 +412,7 @@ namespace stayfocused2
             this._which_day = (int)LOCALE.TODAY;
 
             // Changing the view resets the list order to 1.
-            this.InitizaleTaskPanelList(3022, 1);
+            this.InitizaleTaskPanelList(13022, 1);
         }
 
         private void mnuTOMORROW_Click(object sender, EventArgs e)
@@ -499,7 +420,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.TOM;
 
-            this.InitizaleTaskPanelList(3023, 1);
+            this.InitizaleTaskPanelList(13023, 1);
         }
 
         private void mnuUPCOMING_Click(object sender, EventArgs e)
@@ -507,7 +428,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.NEXT_SEVEN_DAYS;
 
-            this.InitizaleTaskPanelList(3027, 1);
+            this.InitizaleTaskPanelList(13027, 1);
         }
 
         private void mnuSOMEDAY_Click(object sender, EventArgs e)
@@ -515,7 +436,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.NO_DATE;
 
-            this.InitizaleTaskPanelList(3026, 1);
+            this.InitizaleTaskPanelList(13026, 1);
         }
 
         private void mnuYESTERDAY_Click(object sender, EventArgs e)
@@ -523,7 +444,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.YESTERDAY;
 
-            this.InitizaleTaskPanelList(3024, 1);
+            this.InitizaleTaskPanelList(13024, 1);
         }
 
         private void mnuLatest7DAYS_Click(object sender, EventArgs e)
@@ -531,7 +452,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.LATEST_SEVEN_DAYS;
 
-            this.InitizaleTaskPanelList(3025, 1);
+            this.InitizaleTaskPanelList(13025, 1);
         }
         #endregion
         private void flpTaskContainer_Paint(object sender, PaintEventArgs e)
@@ -580,15 +501,17 @@ namespace stayfocused2
         }
 
         /// <summary>
-        /// Reloads the list with filter 3022 before counting. The answer is true once there are 3
-        /// or more tasks, which blocks adding a fourth.
+        /// Reloads the list with today's filter before counting, then loads all tasks again for
+        /// the views after it. The answer is true once there are 3 or more tasks, which blocks
+        /// adding a fourth.
         /// </summary>
         private bool CheckTheTaskIsMoreThan3()
         {
-            Tasks.Initizale(3022);
+            Tasks.Initizale(DisplayConstant.FILTER_SCHEDULE_TODAY);
+            int count = this._tasks.Count;
+            Tasks.Initizale();
 
-
-            if (this._tasks.Count < 3)
+            if (count < 3)
             {
                 return false;
             }
@@ -611,7 +534,230 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.THIS_MONTH;
 
-            this.InitizaleTaskPanelList(3031, 1);
+            this.ShowTaskPanelList(o => flpTaskContainer.InitializeByMonth(DateTime.Now.Month, o), 1);
+        }
+
+        private void mnuStarred_Click(object sender, EventArgs e)
+        {
+            ShowTaskPanelList((sender as ToolStripMenuItem).Text, o => flpTaskContainer.InitializeByStarred(o));
+        }
+
+        private void mnuDone_Click(object sender, EventArgs e)
+        {
+            ShowTaskPanelList((sender as ToolStripMenuItem).Text, o => flpTaskContainer.InitializeByStatus(TaskStatus.Done, o));
+        }
+
+        private void mnuAll_Click(object sender, EventArgs e)
+        {
+            // Status 5 selects every task.
+            ShowTaskPanelList((sender as ToolStripMenuItem).Text, o => flpTaskContainer.InitializeByStatus(5, o));
+        }
+
+        private void tstbSearch_KeyUp(object sender, KeyEventArgs e)
+        {
+            string name = tstbSearch.Text;
+            if (e.KeyCode == Keys.Enter && name.Length > 0)
+            {
+                ShowTaskPanelList(name, o => flpTaskContainer.InitializeByName(name, o));
+            }
+        }
+
+        /// <summary>
+        /// One TagPanel a list; a click shows the tasks of that list.
+        /// </summary>
+        private void InitizaleTagPanels()
+        {
+            for (int i = flpTagContainer.Controls.Count - 1; i >= 0; i--)
+            {
+                flpTagContainer.Controls[i].Dispose();
+            }
+
+            Tags.GetInstance().Initizale();
+            foreach (Tag tag in Tags.GetInstance().Items)
+            {
+                TagPanel tp = new TagPanel(tag.Name, tag.Id.ToString());
+                tp.TagClicked += new TagPanel.TagClickHandler(tp_TagClicked);
+                flpTagContainer.Controls.Add(tp);
+            }
+        }
+
+        void tp_TagClicked(object sender, EventArgs args)
+        {
+            Label lbl = sender as Label;
+            long id = long.Parse(lbl.Tag.ToString());
+            ShowTaskPanelList(lbl.Text, o => flpTaskContainer.InitializeByType(id, o));
+        }
+
+        private void ApplyHotkeyOption()
+        {
+            if (!_option.EnableHotkeys)
+            {
+                flpTaskContainer.DisposeHotkeys();
+            }
+            else if (flpTaskContainer.Hotkeys == null)
+            {
+                flpTaskContainer.CreateHotkeys();
+            }
+        }
+
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            if (Application.is_report_form_loaded == false)
+            {
+                FormReport form_report =
+                    new FormReport();
+
+                form_report.Show(this);
+
+                 Application.is_report_form_loaded=true;
+            }
+        }
+
+        private void toolStripButton3_Click(object sender, EventArgs e)
+        {
+
+            if (Application.is_option_form_loaded == false)
+            {
+
+                // The options are reloaded before the form is built from them.
+                Option.Initizale();
+
+                FormOption so =
+                    new FormOption(_option);
+
+                so.TypeListChanged += new FormOption.TypeListChangedHandle(so_TypeListChanged);
+                so.FormClosed += new FormClosedEventHandler(so_FormClosed);
+
+                so.Show(this);
+
+                Application.is_option_form_loaded = true;
+            }
+            
+        }
+
+        void so_TypeListChanged(ArrayList deletedTypes, bool IsDeleted)
+        {
+            InitizaleTagPanels();
+        }
+
+        void so_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            ApplyHotkeyOption();
+        }
+
+        void ft_BreakTimerTrigger(int breaktype)
+        {
+
+            string title = MyResourceManager.GetInstance("stayfocused2").getString("balloon_tip_title_break");
+            string text = string.Empty;
+
+            // 5000 is a short break and 5001 a long one. Any other value shows the title with
+            // empty text.
+            switch (breaktype)
+            {
+
+                case 5000:
+                    text = MyResourceManager.GetInstance("stayfocused2").getString("balloon_tip_text_short_break");
+                    break;
+
+                case 5001:
+                    text = MyResourceManager.GetInstance("stayfocused2").getString("balloon_tip_text_long_break");
+                    break;
+
+            }
+
+            ShowBalloonTip(title, text);
+
+        }
+
+        private void ShowBalloonTip(string title, string text)
+        {
+            this.notifyIcon1.BalloonTipTitle = title;
+            this.notifyIcon1.BalloonTipText = text;
+            this.notifyIcon1.BalloonTipIcon = ToolTipIcon.Info;
+            this.notifyIcon1.ShowBalloonTip(1000);
+        }
+
+        /// <summary>
+        /// A reminder saved on: its task is kept until its hour and minute come.
+        /// </summary>
+        void flpTaskContainer_ReminderAlert(Task task_with_reminder)
+        {
+            _tasks_with_reminder[task_with_reminder.FileId] = task_with_reminder;
+        }
+
+        void reminder_timer_Tick(object sender, EventArgs e)
+        {
+            DateTime now = DateTime.UtcNow.ToLocalTime();
+            foreach (Task tk in _tasks_with_reminder.Values.ToList())
+            {
+                if (tk.Reminder.Time.Hour == now.Hour && tk.Reminder.Time.Minute == now.Minute)
+                {
+                    _tasks_with_reminder.Remove(tk.FileId);
+                    ShowBalloonTip(_res_mgr.getString("reminder"), tk.Name);
+                }
+            }
+        }
+
+        void FormTaskList2_SizeChanged(object sender, EventArgs e)
+        {
+            // Minimizing hides the form to the tray when the option says so. Double-clicking the
+            // tray icon brings it back.
+            if (this.WindowState == FormWindowState.Minimized && _option.Minimize2Traybar)
+            {
+                this.Hide();
+            }
+        }
+
+        /// <summary>
+        /// Offers a show item while the running task keeps the icons or windows hidden, and neither
+        /// item of a pair once nothing is hidden.
+        /// </summary>
+        void OfferTrayItems(object sender, CancelEventArgs e)
+        {
+            Desktop desk = flpTaskContainer.SelectedDesk;
+            if (desk == null || desk.Visable)
+                _mnuShowIcons.Visible = _mnuHideIcons.Visible = false;
+            else if (!_mnuHideIcons.Visible)
+                _mnuShowIcons.Visible = true;
+
+            if (flpTaskContainer.SelectedWins.Count == 0)
+                _mnuShowWins.Visible = _mnuHideWins.Visible = false;
+            else if (!_mnuHideWins.Visible)
+                _mnuShowWins.Visible = true;
+        }
+
+        void MenuShowIconsClicked(object sender, EventArgs e)
+        {
+            _mnuShowIcons.Visible = false;
+            // Showing icons swaps the tray pair so that only the hide item is offered; the
+            // handlers below swap it the other way.
+            _mnuHideIcons.Visible =! _mnuShowIcons.Visible;
+            flpTaskContainer.SelectedDesk.ShowIcons();
+        }
+        void MenuShowWinsClicked(object sender, EventArgs e)
+        {
+            _mnuShowWins.Visible = false;
+            _mnuHideWins.Visible = !_mnuShowWins.Visible;
+            foreach (Window w in flpTaskContainer.SelectedWins)
+            {
+                w.Show();
+            }
+        }
+        void MenuHideWinsClicked(object sender, EventArgs e)
+        {
+            _mnuHideWins.Visible = false;
+            _mnuShowWins.Visible = !_mnuHideWins.Visible;
+            foreach (Window w in flpTaskContainer.SelectedWins)
+            {
+                w.Hide();
+            }
+        }
+        void MenuHideIconsClicked(object sender, EventArgs e)
+        {
+            _mnuHideIcons.Visible = false;
+            _mnuShowIcons.Visible = !_mnuHideIcons.Visible;
+            flpTaskContainer.SelectedDesk.HideIcons();
         }
     }
 }

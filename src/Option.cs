@@ -4,7 +4,6 @@ using stayfocused2.Constants;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using stayfocused2.Properties;
-using ClassLibrary.Security;
 
 namespace stayfocused2
 {

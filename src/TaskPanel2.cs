@@ -1,6 +1,5 @@
 namespace stayfocused2
 {
-    using Bytesignals;
     using System;
     using System.ComponentModel;
     using System.Drawing;

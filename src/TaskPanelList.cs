@@ -5,9 +5,9 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Briririx.StayFocused.ClassLibrary;
 using ClassLibrary.IO;
 using STAYFOCUSED = stayfocused2;
+using stayfocused2.Constants;
 using System.Collections;
 
 #endregion
@@ -169,7 +169,7 @@ namespace stayfocused2
       {
         switch (activity.Type)
         {
-          case AppType.File:
+          case ActivityConstant.ACTIVITY_TYPE_FILE:
             if (!FileUtilities.isFileExist(activity.Path))
             {
               MessageBox.Show("The File " + activity.Path + " does not exist.");
@@ -179,7 +179,7 @@ namespace stayfocused2
               activity.Open();
             }
             break;
-          case AppType.Desktop:
+          case ActivityConstant.ACTIVITY_TYPE_DESKTOP:
             _selected_desk = (Desktop)activity;
             // The wallpaper changes before the visibility check, so it applies even when the icons
             // stay as they are.
@@ -211,11 +211,11 @@ namespace stayfocused2
               _is_icon_hotkeys_registried = true;
             }
             break;
-          case AppType.Website:
+          case ActivityConstant.ACTIVITY_TYPE_WEBSITE:
             Website web = (Website)activity;
             web.Open();
             break;
-          case AppType.Window:
+          case ActivityConstant.ACTIVITY_TYPE_WINDOW:
             Window win = (Window)activity;
             win.Hide();
             if ((_is_win_hotkeys_registried == false) &&

@@ -5,10 +5,8 @@ using System.Collections;
 using System.Windows.Forms;
 using stayfocused2.Constants;
 using System.Linq;
-using ClassLibrary.Image;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
-using ClassLibrary.Security;
 
 namespace stayfocused2
 {

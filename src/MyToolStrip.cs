@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace stayfocused2
+{
+    public class MyToolStrip : ToolStrip
+    {
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ClassLibrary.IO;
+using stayfocused2;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace stayfocused2.Tests
+{
+    /// <summary>
+    /// A data folder of its own for the test run, emptied before each test, and the steps that
+    /// the program's start takes before its main window.
+    /// </summary>
+    public abstract class TestHome : IDisposable
+    {
+        static TestHome()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "stayfocused2-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+            Directory.CreateDirectory(home);
+        }
+
+        protected readonly string DataFolder;
+
+        protected TestHome()
+        {
+            // As Application.Main does before the first window.
+            FileUtilities.setAppName("stayfocused2");
+            DataFolder = FileUtilities.getLocalDataFolderPath();
+            if (Directory.Exists(DataFolder)) Directory.Delete(DataFolder, true);
+            FileUtilities.createFolder(DataFolder);
+            Tasks.GetInstance();
+            Tags.GetInstance().Items.Clear();
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+        }
+
+        /// <summary>
+        /// A task saved as FormTaskSetting saves it, dated days from today (null: no date).
+        /// </summary>
+        protected static Task SaveTask(string name, int? days, Action<Task> more = null)
+        {
+            Thread.Sleep(2);
+            Task task = new Task();
+            task.Name = name;
+            task.Activities = new Activities();
+            DateTime now = DateTime.UtcNow.ToLocalTime();
+            task.Id = days.HasValue ? now.AddDays(days.Value).ToFileTimeUtc()
+                                    : DateTime.Parse(DateTime.MaxValue.ToShortDateString() + " " + now.ToLongTimeString()).ToFileTimeUtc();
+            if (more != null) more(task);
+            task.Save();
+            return task;
+        }
+
+        /// <summary>
+        /// The main window as Application.Main builds it, shown. Upgrade alerts that open on
+        /// their days are closed as they come.
+        /// </summary>
+        protected static FormTaskList2 StartMainWindow()
+        {
+            FormTaskList2 form = new FormTaskList2();
+            CloseDialogsWhileShowing(() => form.Show());
+            return form;
+        }
+
+        protected static void CloseDialogsWhileShowing(Action show)
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Close();
+            };
+            closer.Start();
+            show();
+            System.Windows.Forms.Application.DoEvents();
+            closer.Dispose();
+        }
+
+        protected static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        protected static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        protected static void Click(object owner, string item)
+        {
+            Field<ToolStripItem>(owner, item).PerformClick();
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        protected static TaskPanel2[] Rows(FormTaskList2 form)
+        {
+            return Field<TaskPanelList>(form, "flpTaskContainer").Controls.OfType<TaskPanel2>().ToArray();
+        }
+
+        protected static string[] RowNames(FormTaskList2 form)
+        {
+            return Rows(form).Select(r => Field<ToolStripTextBox>(r, "tslTaskName").Text).ToArray();
+        }
+    }
+}
