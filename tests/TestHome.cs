@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -36,12 +37,17 @@ namespace stayfocused2.Tests
             FileUtilities.createFolder(DataFolder);
             Tasks.GetInstance();
             Tags.GetInstance().Items.Clear();
+            FormSetting.GetInstance().OrderBy = 1;
+            Option.GetInstance().EnableHotkeys = true;
         }
+
+        private static readonly List<Form> _started = new List<Form>();
 
         public virtual void Dispose()
         {
-            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Concat(_started).ToList())
                 form.Dispose();
+            _started.Clear();
         }
 
         /// <summary>
@@ -68,22 +74,36 @@ namespace stayfocused2.Tests
         protected static FormTaskList2 StartMainWindow()
         {
             FormTaskList2 form = new FormTaskList2();
+            _started.Add(form);
             CloseDialogsWhileShowing(() => form.Show());
             return form;
         }
 
-        protected static void CloseDialogsWhileShowing(Action show)
+        /// <summary>
+        /// Runs show, closing each modal dialog that it opens; returns the dialogs closed.
+        /// </summary>
+        protected static List<Form> CloseDialogsWhileShowing(Action show)
         {
+            List<Form> closed = new List<Form>();
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
             closer.Tick += (s, e) =>
             {
                 foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    closed.Add(f);
                     f.Close();
+                }
             };
             closer.Start();
             show();
             System.Windows.Forms.Application.DoEvents();
             closer.Dispose();
+            return closed;
+        }
+
+        protected static T OpenForm<T>() where T : Form
+        {
+            return System.Windows.Forms.Application.OpenForms.OfType<T>().LastOrDefault();
         }
 
         protected static T Field<T>(object owner, string name)
