@@ -39,6 +39,8 @@ namespace stayfocused2.Tests
             Tags.GetInstance().Items.Clear();
             FormSetting.GetInstance().OrderBy = 1;
             Option.GetInstance().EnableHotkeys = true;
+            Option.GetInstance().ShortBreakInterval = 25 * 60;
+            Option.GetInstance().LongBreakInterval = 60 * 60;
         }
 
         private static readonly List<Form> _started = new List<Form>();
@@ -84,6 +86,14 @@ namespace stayfocused2.Tests
         /// </summary>
         protected static List<Form> CloseDialogsWhileShowing(Action show)
         {
+            return AnswerDialogsWhileShowing(show, f => f.Close());
+        }
+
+        /// <summary>
+        /// Runs show, answering each modal dialog that it opens; returns the dialogs answered.
+        /// </summary>
+        protected static List<Form> AnswerDialogsWhileShowing(Action show, Action<Form> answer)
+        {
             List<Form> closed = new List<Form>();
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
             closer.Tick += (s, e) =>
@@ -91,7 +101,7 @@ namespace stayfocused2.Tests
                 foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     closed.Add(f);
-                    f.Close();
+                    answer(f);
                 }
             };
             closer.Start();
