@@ -299,9 +299,9 @@ namespace stayfocused2
     {
       // 16, 17 and 18 are the Shift, Ctrl and Alt key codes. A lone modifier press is ignored, so
       // the box keeps its last full combination.
-      if (e.KeyValue.Equals(16)) { return; }
-      if (e.KeyValue.Equals(17)) { return; }
-      if (e.KeyValue.Equals(18)) { return; }
+      if (((int)e.KeyCode).Equals(16)) { return; }
+      if (((int)e.KeyCode).Equals(17)) { return; }
+      if (((int)e.KeyCode).Equals(18)) { return; }
 
       _str_hotkey_for_showing_unrelated_app.Remove(0, _str_hotkey_for_showing_unrelated_app.Length);
       
@@ -311,7 +311,7 @@ namespace stayfocused2
 
       // The key code becomes a character, so 70 becomes 'F', which must match a Keys name for
       // SetOptionHotkeyValueFromString.
-      _str_hotkey_for_showing_unrelated_app.Append(Convert.ToChar(e.KeyValue));
+      _str_hotkey_for_showing_unrelated_app.Append(Convert.ToChar((int)e.KeyCode));
 
       // Length is greater than 1 only when a modifier was appended. A bare key never replaces the
       // text, e.g. "Ctrl+Shift+F" is kept but "F" is not.
@@ -323,9 +323,9 @@ namespace stayfocused2
     
     private void txtHotkey4ShowingIcon_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue.Equals(16)) { return; }
-      if (e.KeyValue.Equals(17)) { return; }
-      if (e.KeyValue.Equals(18)) { return; }
+      if (((int)e.KeyCode).Equals(16)) { return; }
+      if (((int)e.KeyCode).Equals(17)) { return; }
+      if (((int)e.KeyCode).Equals(18)) { return; }
 
       _str_hotkey_for_showing_icon.Remove(0, _str_hotkey_for_showing_icon.Length);
       
@@ -333,7 +333,7 @@ namespace stayfocused2
       if (e.Control) _str_hotkey_for_showing_icon.Append("Ctrl+");
       if (e.Shift) _str_hotkey_for_showing_icon.Append("Shift+");
 
-      _str_hotkey_for_showing_icon.Append(Convert.ToChar(e.KeyValue));
+      _str_hotkey_for_showing_icon.Append(Convert.ToChar((int)e.KeyCode));
 
       if (_str_hotkey_for_showing_icon.Length > 1)
       {
@@ -343,9 +343,9 @@ namespace stayfocused2
     
     private void txtHotkey4HidingUnrelatedApp_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue.Equals(16)) { return; }
-      if (e.KeyValue.Equals(17)) { return; }
-      if (e.KeyValue.Equals(18)) { return; }
+      if (((int)e.KeyCode).Equals(16)) { return; }
+      if (((int)e.KeyCode).Equals(17)) { return; }
+      if (((int)e.KeyCode).Equals(18)) { return; }
 
       _str_hotkey_for_hiding_unrelated_app.Remove(0, _str_hotkey_for_hiding_unrelated_app.Length);
       
@@ -353,7 +353,7 @@ namespace stayfocused2
       if (e.Control) _str_hotkey_for_hiding_unrelated_app.Append("Ctrl+");
       if (e.Shift) _str_hotkey_for_hiding_unrelated_app.Append("Shift+");
 
-      _str_hotkey_for_hiding_unrelated_app.Append(Convert.ToChar(e.KeyValue));
+      _str_hotkey_for_hiding_unrelated_app.Append(Convert.ToChar((int)e.KeyCode));
 
       if (_str_hotkey_for_hiding_unrelated_app.Length > 1)
       {
@@ -363,9 +363,9 @@ namespace stayfocused2
     
     private void txtHotkey4HidingIcon_KeyDown(object sender, KeyEventArgs e)
     {
-      if (e.KeyValue.Equals(16)) { return; }
-      if (e.KeyValue.Equals(17)) { return; }
-      if (e.KeyValue.Equals(18)) { return; }
+      if (((int)e.KeyCode).Equals(16)) { return; }
+      if (((int)e.KeyCode).Equals(17)) { return; }
+      if (((int)e.KeyCode).Equals(18)) { return; }
 
       _str_hotkey_for_hiding_icon.Remove(0, _str_hotkey_for_hiding_icon.Length);
       
@@ -373,7 +373,7 @@ namespace stayfocused2
       if (e.Control) _str_hotkey_for_hiding_icon.Append("Ctrl+");
       if (e.Shift) _str_hotkey_for_hiding_icon.Append("Shift+");
 
-      _str_hotkey_for_hiding_icon.Append(Convert.ToChar(e.KeyValue));
+      _str_hotkey_for_hiding_icon.Append(Convert.ToChar((int)e.KeyCode));
 
       if (_str_hotkey_for_hiding_icon.Length > 1)
       {

@@ -319,6 +319,9 @@ namespace stayfocused2
 
             this._form_setting.Save();
 
+            // The tray icon goes with the program.
+            notifyIcon1.Visible = false;
+
             // This flag must be set before Close(), or FormClosing cancels the close and the app
             // stays in the tray.
             _app_needs_to_exit = true;

@@ -92,7 +92,7 @@ namespace stayfocused2
             this.chkHideDeskIcon.TabIndex = 2;
             this.chkHideDeskIcon.Text = "Hide Desktop Icon";
             this.chkHideDeskIcon.UseVisualStyleBackColor = true;
-            this.chkHideDeskIcon.CheckStateChanged += new System.EventHandler(this.chkHideDeskIcon_CheckStateChanged);
+            this.chkHideDeskIcon.CheckedChanged += new System.EventHandler(this.chkHideDeskIcon_CheckStateChanged);
             // 
             // label1
             // 

@@ -81,9 +81,15 @@ namespace ClassLibrary
 
         public event HotkeyEventHandler OnHotkey;
 
+        /// <summary>
+        /// The hotkeys belong to the window of the handle and end with it.
+        /// </summary>
         public HotkeyUtilities(IntPtr handle)
         {
             System.Windows.Forms.Application.AddMessageFilter(this);
+            Control owner = Control.FromHandle(handle);
+            if (owner != null)
+                owner.Disposed += (sender, e) => System.Windows.Forms.Application.RemoveMessageFilter(this);
         }
 
         public void RegisterHotkey(KeyFlags modifiers, Keys key)

@@ -37,19 +37,28 @@ namespace stayfocused2.Tests
             FileUtilities.createFolder(DataFolder);
             Tasks.GetInstance();
             Tags.GetInstance().Items.Clear();
-            FormSetting.GetInstance().OrderBy = 1;
-            Option.GetInstance().EnableHotkeys = true;
-            Option.GetInstance().ShortBreakInterval = 25 * 60;
-            Option.GetInstance().LongBreakInterval = 60 * 60;
+            Application.is_option_form_loaded = Application.is_report_form_loaded = false;
+            // The settings start from their defaults, as on a first start.
+            typeof(Option).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(FormSetting).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         }
 
-        private static readonly List<Form> _started = new List<Form>();
+        // Windows and rows that the tests saw, disposed after each test: a hidden dialog or a row
+        // taken off its list would otherwise be finalized after the display has closed.
+        private static readonly List<Control> _started = new List<Control>();
 
         public virtual void Dispose()
         {
-            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Concat(_started).ToList())
-                form.Dispose();
+            foreach (Control control in _started.Concat(System.Windows.Forms.Application.OpenForms.Cast<Control>()).ToList())
+            {
+                // As Exit does: a tray icon still shown fails in its finalizer once the display is gone.
+                if (control is FormTaskList2 && !control.IsDisposed) Field<NotifyIcon>(control, "notifyIcon1").Visible = false;
+                control.Dispose();
+            }
             _started.Clear();
+            // Finalizers of the windows run now, while the display is still open.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>
@@ -113,7 +122,9 @@ namespace stayfocused2.Tests
 
         protected static T OpenForm<T>() where T : Form
         {
-            return System.Windows.Forms.Application.OpenForms.OfType<T>().LastOrDefault();
+            T form = System.Windows.Forms.Application.OpenForms.OfType<T>().LastOrDefault();
+            if (form != null) _started.Add(form);
+            return form;
         }
 
         protected static T Field<T>(object owner, string name)
@@ -134,7 +145,9 @@ namespace stayfocused2.Tests
 
         protected static TaskPanel2[] Rows(FormTaskList2 form)
         {
-            return Field<TaskPanelList>(form, "flpTaskContainer").Controls.OfType<TaskPanel2>().ToArray();
+            TaskPanel2[] rows = Field<TaskPanelList>(form, "flpTaskContainer").Controls.OfType<TaskPanel2>().ToArray();
+            _started.AddRange(rows);
+            return rows;
         }
 
         protected static string[] RowNames(FormTaskList2 form)
