@@ -290,8 +290,9 @@ namespace stayfocused2
             // 
             // tstbSearch
             // 
+            this.tstbSearch.AutoSize = false;
             this.tstbSearch.Name = "tstbSearch";
-            this.tstbSearch.Size = new System.Drawing.Size(120, 47);
+            this.tstbSearch.Size = new System.Drawing.Size(120, 23);
             this.tstbSearch.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tstbSearch_KeyUp);
             // 
             // tsbUpgrade
