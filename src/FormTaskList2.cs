@@ -141,11 +141,10 @@ namespace stayfocused2
         }
 
         /// <summary>
-        /// Shows the date view of the filter. The filter is kept in the Tag.
+        /// Shows the date view of the filter.
         /// </summary>
         private void InitizaleTaskPanelList(int filter,int order=1)
         {
-            flpTaskContainer.Tag = filter;
             ShowTaskPanelList(o => flpTaskContainer.InitializeByDate(filter, o), order);
         }
 

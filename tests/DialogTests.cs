@@ -24,16 +24,9 @@ namespace stayfocused2.Tests
             base.Dispose();
         }
 
-        private static Task ReadBack(string path)
-        {
-            Task read = new Task();
-            read.Initizale(path);
-            return read;
-        }
-
         private string OnlyTaskFile()
         {
-            return Assert.Single(Directory.GetFiles(DataFolder, "*.tsk")).Replace('/', '\\').Replace(DataFolder.Replace('/', '\\'), DataFolder);
+            return DataFolder + "\\" + Path.GetFileName(Assert.Single(Directory.GetFiles(DataFolder, "*.tsk")));
         }
 
         [Fact]

@@ -84,17 +84,9 @@ namespace stayfocused2.Tests
             for (int i = 0; i < times; i++) Call(owner, handler, null, EventArgs.Empty);
         }
 
-        private static Task Saved(Task task)
+        private Task Saved(Task task)
         {
-            Task read = new Task();
-            read.Initizale(FileUtilities_Path(task));
-            return read;
-        }
-
-        private static string FileUtilities_Path(Task task)
-        {
-            ClassLibrary.IO.FileUtilities.setAppName("stayfocused2");
-            return ClassLibrary.IO.FileUtilities.getLocalDataFolderPath() + "\\" + task.FileId + ".tsk";
+            return ReadBack(TaskFile(task));
         }
 
         private static bool Delivered(TaskPanelList list, Keys key)
@@ -247,7 +239,7 @@ namespace stayfocused2.Tests
 
             AnswerDialogsWhileShowing(() => Click(row, "menuDelete"), f => f.DialogResult = DialogResult.Yes);
             Assert.Empty(Rows(form));
-            Assert.False(File.Exists(FileUtilities_Path(row.Task)));
+            Assert.False(File.Exists(TaskFile(row.Task)));
         }
 
         [Fact]
@@ -321,7 +313,7 @@ namespace stayfocused2.Tests
             Field<Button>(reminder, "btnOK").PerformClick();
 
             Assert.Empty(Rows(form));
-            Assert.False(File.Exists(FileUtilities_Path(row.Task)));
+            Assert.False(File.Exists(TaskFile(row.Task)));
             Click(form, "mnuTODAY");
             Assert.Equal(new[] { "Plan trip" }, RowNames(form));
             Assert.Equal(6000, Rows(form).Single().Task.Reminder.RepeatingType);
@@ -358,7 +350,7 @@ namespace stayfocused2.Tests
             TaskPanel2 row = Rows(form).Single();
             Assert.Equal("Stretch", row.Task.Name);
             Assert.Equal(1, row.Task.Status);
-            Assert.False(File.Exists(FileUtilities_Path(old)));
+            Assert.False(File.Exists(TaskFile(old)));
         }
     }
 }

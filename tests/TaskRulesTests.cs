@@ -90,8 +90,7 @@ namespace stayfocused2.Tests
                 t.Reminder = new Reminder { Status = 1, RepeatingType = 6000, Time = new DateTime(2020, 1, 1, 14, 5, 0) };
             });
 
-            Task read = new Task();
-            read.Initizale(DataFolder + "\\" + saved.FileId + ".tsk");
+            Task read = ReadBack(TaskFile(saved));
 
             Assert.Equal("Write report", read.Name);
             Assert.Equal(1500, read.Duration);

@@ -127,6 +127,21 @@ namespace stayfocused2.Tests
             return form;
         }
 
+        /// <summary>
+        /// The task's file in the form the program names it, which Task.Initizale splits on.
+        /// </summary>
+        protected string TaskFile(Task task)
+        {
+            return DataFolder + "\\" + task.FileId + ".tsk";
+        }
+
+        protected static Task ReadBack(string path)
+        {
+            Task read = new Task();
+            read.Initizale(path);
+            return read;
+        }
+
         protected static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
