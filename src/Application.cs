@@ -59,7 +59,7 @@ namespace stayfocused2
                 }
                 else
                 {
-                    Environment.Exit(1);
+                    Environment.Exit(0);
                 }
             }
             finally

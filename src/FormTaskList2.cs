@@ -102,6 +102,8 @@ namespace stayfocused2
 
             // The tray icon belongs to _components, so Dispose releases it with the form.
             notifyIcon1 = new System.Windows.Forms.NotifyIcon(_components);
+            // Mono's constructor does not add the icon to the container itself.
+            _components.Add(notifyIcon1);
             notifyIcon1.Icon = this.Icon;
             notifyIcon1.ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip();
             notifyIcon1.ContextMenuStrip.RenderMode = System.Windows.Forms.ToolStripRenderMode.ManagerRenderMode;
@@ -229,7 +231,8 @@ namespace stayfocused2
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
-                notifyIcon1.Visible = true;
+                // The icon stays in the tray for a close that only hides the window; Exit takes it away.
+                notifyIcon1.Visible = !_app_needs_to_exit;
                 // A user close only hides the window to the tray. The close goes through only when
                 // _app_needs_to_exit is set, which happens just in MenuExitClicked. Other close
                 // reasons are never cancelled.
@@ -317,9 +320,6 @@ namespace stayfocused2
             }
 
             this._form_setting.Save();
-
-            // The tray icon goes with the program.
-            notifyIcon1.Visible = false;
 
             // This flag must be set before Close(), or FormClosing cancels the close and the app
             // stays in the tray.
@@ -720,12 +720,12 @@ namespace stayfocused2
             Desktop desk = flpTaskContainer.SelectedDesk;
             if (desk == null || desk.Visable)
                 _mnuShowIcons.Visible = _mnuHideIcons.Visible = false;
-            else if (!_mnuHideIcons.Visible)
+            else if (!_mnuHideIcons.Available)
                 _mnuShowIcons.Visible = true;
 
             if (flpTaskContainer.SelectedWins.Count == 0)
                 _mnuShowWins.Visible = _mnuHideWins.Visible = false;
-            else if (!_mnuHideWins.Visible)
+            else if (!_mnuHideWins.Available)
                 _mnuShowWins.Visible = true;
         }
 

@@ -151,6 +151,38 @@ namespace stayfocused2.Tests
             Assert.False(Delivered(list, Keys.F9));
         }
 
+        /// <summary>
+        /// The hide and show items that the tray menu offers as it opens.
+        /// </summary>
+        private static string[] TrayItems(FormTaskList2 form)
+        {
+            Call(form, "OfferTrayItems", null, new System.ComponentModel.CancelEventArgs());
+            return new[] { "_mnuHideWins", "_mnuShowWins", "_mnuHideIcons", "_mnuShowIcons" }
+                .Where(item => Field<ToolStripItem>(form, item).Available).ToArray();
+        }
+
+        [Fact]
+        public void TrayOffersTheItemThatMatchesWhatIsHiddenNow()
+        {
+            FormTaskList2 form = StartWithTask();
+            Assert.Empty(TrayItems(form));
+            Click(Rows(form).Single(), "tsbStart");
+            Assert.Equal(new[] { "_mnuShowWins", "_mnuShowIcons" }, TrayItems(form));
+
+            Click(form, "_mnuShowWins");
+            Assert.True(_notes.Visible);
+            Assert.Equal(new[] { "_mnuHideWins", "_mnuShowIcons" }, TrayItems(form));
+            Click(form, "_mnuShowIcons");
+            Assert.True(Shell.IconsVisible);
+            Assert.Equal(new[] { "_mnuHideWins", "_mnuHideIcons" }, TrayItems(form));
+            Click(form, "_mnuHideWins");
+            Assert.False(_notes.Visible);
+            Assert.Equal(new[] { "_mnuShowWins", "_mnuHideIcons" }, TrayItems(form));
+
+            Click(Rows(form).Single(), "tsbStarAndCheck");
+            Assert.Empty(TrayItems(form));
+        }
+
         [Fact]
         public void PauseKeepsTheCountAndAddsAnInterruption()
         {

@@ -135,17 +135,32 @@ namespace stayfocused2.Tests
         }
 
         [Fact]
+        public void UpdateLinkVersionIsTheBuildVersion()
+        {
+            // The update link drops the last two characters: "2.0.0.0" gives version=2.0.0.
+            Assert.Equal("2.0.0.0", typeof(FormTaskList2).Assembly
+                .GetCustomAttributes(typeof(System.Reflection.AssemblyInformationalVersionAttribute), false)
+                .Cast<System.Reflection.AssemblyInformationalVersionAttribute>().Single().InformationalVersion);
+        }
+
+        [Fact]
         public void ExitSavesTheLayoutThatTheNextStartRestores()
         {
             FormTaskList2 form = StartMainWindow();
             form.Size = new System.Drawing.Size(640, 560);
             System.Windows.Forms.Application.DoEvents();
+            NotifyIcon tray = Field<NotifyIcon>(form, "notifyIcon1");
+            bool trayDisposed = false;
+            tray.Disposed += (s, e) => trayDisposed = true;
 
-            Field<NotifyIcon>(form, "notifyIcon1").ContextMenuStrip.Items.Cast<ToolStripItem>()
+            tray.ContextMenuStrip.Items.Cast<ToolStripItem>()
                 .Single(i => i.Text == MyResourceManager.GetInstance("stayfocused2").getString("exit_menu")).PerformClick();
             System.Windows.Forms.Application.DoEvents();
 
             Assert.True(form.IsDisposed || !form.Visible);
+            Assert.False(tray.Visible);
+            form.Dispose();
+            Assert.True(trayDisposed);
             Assert.Equal(new System.Drawing.Size(640, 560), StartMainWindow().Size);
         }
     }

@@ -51,8 +51,6 @@ namespace stayfocused2.Tests
         {
             foreach (Control control in _started.Concat(System.Windows.Forms.Application.OpenForms.Cast<Control>()).ToList())
             {
-                // As Exit does: a tray icon still shown fails in its finalizer once the display is gone.
-                if (control is FormTaskList2 && !control.IsDisposed) Field<NotifyIcon>(control, "notifyIcon1").Visible = false;
                 control.Dispose();
             }
             _started.Clear();
