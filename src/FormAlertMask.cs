@@ -16,6 +16,9 @@ namespace stayfocused2
             this.BackColor = Color.Black;
             this.Width = SystemInformation.PrimaryMonitorSize.Width;
             this.Height = SystemInformation.PrimaryMonitorSize.Height;
+            // Placed at the primary monitor's top left, so that the overlay covers it.
+            this.StartPosition = FormStartPosition.Manual;
+            this.Location = Point.Empty;
             this.TopMost = true;
 
             this.ShowInTaskbar = false;

@@ -293,6 +293,8 @@ namespace stayfocused2
             this.tstbSearch.AutoSize = false;
             this.tstbSearch.Name = "tstbSearch";
             this.tstbSearch.Size = new System.Drawing.Size(120, 23);
+            // Mono sizes a hosted text box by its text; the minimum keeps it as wide as the item.
+            this.tstbSearch.TextBox.MinimumSize = new System.Drawing.Size(120, 0);
             this.tstbSearch.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tstbSearch_KeyUp);
             // 
             // tsbUpgrade

@@ -155,7 +155,8 @@ namespace stayfocused2
             this.tslTaskName.ReadOnly = true;
             this.tslTaskName.Size = new System.Drawing.Size(100, 31);
             this.tslTaskName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tslTaskName_KeyUp);
-            this.tslTaskName.Click += new System.EventHandler(this.tslTaskName_Click);
+            // The hosted box's own Click: Mono does not raise the item's Click when the box is clicked.
+            this.tslTaskName.TextBox.Click += new System.EventHandler(this.tslTaskName_Click);
             this.tslTaskName.TextChanged += new System.EventHandler(this.tslTaskName_TextChanged);
             // 
             // tsdbMoreAction
@@ -552,9 +553,11 @@ namespace stayfocused2
             // the session at _task.Duration.
             _count = 0;
             this.tspbBar.Maximum = count;
-            _break_timer.Enabled = _counting_timer.Enabled = true;
+            _counting_timer.Enabled = true;
             _counting_timer.Start();
-            _break_timer.Start();
+            // The break timer exists only when BreakTip is on.
+            if (_break_timer != null)
+                _break_timer.Start();
         }
 
         private void _break_timer_Tick(object sender, EventArgs e)
@@ -1066,7 +1069,7 @@ namespace stayfocused2
 
         private void tslTaskName_Click(object sender, EventArgs e)
         {
-            ToolStripTextBox tb = sender as ToolStripTextBox;
+            ToolStripTextBox tb = this.tslTaskName;
             // Keeps the name from before editing, so LostFocus can restore it or tell whether it
             // changed. The grey background marks edit mode until RefreshTaskName resets it.
             _prev_task_name = tb.Text;

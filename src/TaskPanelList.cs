@@ -472,10 +472,15 @@ namespace stayfocused2
       _RunningTP = caller;
       FormAlertMask myTemporaryForm = new FormAlertMask(
         Option.GetInstance().Opacity, Option.GetInstance().AlertMusic.Path, Option.GetInstance().PlaySound);
-      myTemporaryForm.TaskIsDone += new FormAlertMask.TaskIsDoneHandler(Form_AlertMask_TaskIsDone);
+      // Done closes the timer window, which Mono does not close while the overlay's modal loop
+      // disables it, so Done runs once the overlay is closed.
+      bool is_done = false;
+      myTemporaryForm.TaskIsDone += delegate { is_done = true; };
       myTemporaryForm.TaskIsContinued += new FormAlertMask.TaskIsContinuedHandler(Form_AlertMask__TaskIsContinued);
 
       myTemporaryForm.ShowDialog();
+      if (is_done)
+        Form_AlertMask_TaskIsDone();
     }
 
     private void Form_AlertMask__TaskIsContinued()

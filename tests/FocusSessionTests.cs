@@ -259,8 +259,15 @@ namespace stayfocused2.Tests
             Click(row, "tsbStarAndCheck");
             Assert.False(Saved(row.Task).Starred);
 
-            Field<ToolStripTextBox>(row, "tslTaskName").Text = "Write the report";
-            Call(row, "tslTaskName_KeyUp", Field<ToolStripTextBox>(row, "tslTaskName"), new KeyEventArgs(Keys.Enter));
+            // A click on the name box makes it editable; Enter saves a name that is not empty.
+            ToolStripTextBox name = Field<ToolStripTextBox>(row, "tslTaskName");
+            Call(name.TextBox, "OnClick", EventArgs.Empty);
+            Assert.False(name.ReadOnly);
+            name.Text = "Write the report";
+            Call(row, "tslTaskName_KeyUp", name, new KeyEventArgs(Keys.Enter));
+            Assert.Equal("Write the report", Saved(row.Task).Name);
+            name.Text = "";
+            Call(row, "tslTaskName_KeyUp", name, new KeyEventArgs(Keys.Enter));
             Assert.Equal("Write the report", Saved(row.Task).Name);
 
             CloseDialogsWhileShowing(() => Field<ToolStripComboBox>(row, "tscbMinutes").Text = "25");
@@ -277,13 +284,16 @@ namespace stayfocused2.Tests
         [Fact]
         public void TimeUpContinuesOrEndsTheTask()
         {
+            Option.GetInstance().BreakTip = false;
             FormTaskList2 form = StartWithTask(t => t.Duration = 2);
             TaskPanel2 row = Rows(form).Single();
             Click(row, "tsbStart");
+            System.Drawing.Rectangle covered = System.Drawing.Rectangle.Empty;
 
             List<Form> shown = AnswerDialogsWhileShowing(() => Tick(row, "_counting_timer_Tick", 3),
-                f => Call(f, "btnContinue_Click", null, EventArgs.Empty));
+                f => { covered = f.Bounds; Call(f, "btnContinue_Click", null, EventArgs.Empty); });
             Assert.IsType<FormAlertMask>(Assert.Single(shown));
+            Assert.Equal(new System.Drawing.Rectangle(System.Drawing.Point.Empty, SystemInformation.PrimaryMonitorSize), covered);
             Assert.Equal(0, Field<int>(row, "_count"));
             Assert.True(Field<System.Windows.Forms.Timer>(row, "_counting_timer").Enabled);
             Assert.Equal(0, Field<int>(OpenForm<FormTimeTicker2>(), "_count"));
@@ -291,6 +301,7 @@ namespace stayfocused2.Tests
             AnswerDialogsWhileShowing(() => Tick(row, "_counting_timer_Tick", 3),
                 f => Field<Button>(f, "btnDone").PerformClick());
             Assert.Equal(2, Saved(row.Task).Status);
+            Assert.Null(OpenForm<FormTimeTicker2>());
         }
 
         [Fact]

@@ -111,6 +111,7 @@ namespace stayfocused2.Tests
             Click(form, "mnuAll");
             Assert.Equal(3, RowNames(form).Length);
 
+            Assert.Equal(120, Field<ToolStripTextBox>(form, "tstbSearch").TextBox.Width);
             Field<ToolStripTextBox>(form, "tstbSearch").Text = "MAIL";
             Call(form, "tstbSearch_KeyUp", null, new KeyEventArgs(Keys.Enter));
             Assert.Equal(new[] { "old mail" }, RowNames(form));
