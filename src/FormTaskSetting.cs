@@ -744,7 +744,10 @@ namespace stayfocused2
             }
         
 
-            // Construct Windows
+            // Construct Windows: while the Hide Windows tab has never been opened, the task's
+            // stored windows are kept.
+            if (lvWindows.Items.Count == 0 && _task.Activities != null)
+                this._activity_list.Items.AddRange(_task.Activities.Items.OfType<Window>().ToList());
             foreach (ListViewItem item in lvWindows.Items)
             {
                 if (item.Checked)
@@ -761,8 +764,7 @@ namespace stayfocused2
                 this._activity_list.Items.Add(this._desk); 
             }
             
-            // This replaces the task's stored activities wholesale. Window activities are included
-            // only if the Hide Windows tab was opened and those windows are checked there.
+            // This replaces the task's stored activities wholesale.
             _task.Activities = _activity_list;
             _task.Save();
             

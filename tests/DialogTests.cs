@@ -125,6 +125,24 @@ namespace stayfocused2.Tests
             Assert.Equal(2, saved.Type);
         }
 
+        [Fact]
+        public void EditWithoutTheHideWindowsTabKeepsTheStoredWindows()
+        {
+            _notes.Show();
+            SaveTask("Write report", 0, t => t.Activities.Items.Add(new Window { hWnd = _notes.Handle.ToInt64(), Title = "Notes" }));
+            FormTaskList2 form = StartMainWindow();
+
+            Click(Rows(form).Single(), "menuEdit");
+            FormTaskSetting dialog = OpenForm<FormTaskSetting>();
+            Field<TextBox>(dialog, "txtName").Text = "Write the report";
+            Field<Button>(dialog, "btnOK").PerformClick();
+            System.Windows.Forms.Application.DoEvents();
+
+            Task saved = ReadBack(OnlyTaskFile());
+            Assert.Equal("Write the report", saved.Name);
+            Assert.Equal(_notes.Handle.ToInt64(), saved.Activities.Items.OfType<Window>().Single().hWnd);
+        }
+
         private static FormOption OpenOptions(FormTaskList2 form)
         {
             Click(form, "tsbSetOption");
