@@ -26,7 +26,8 @@ namespace stayfocused2
             bool createdNew;
 
             // WaitOne(0) returns at once. Only the instance that gets ownership here goes on, and
-            // it is the one that releases the mutex in finally.
+            // it is the one that releases the mutex, in finally or before Environment.Exit, which
+            // runs no finally block.
             Mutex appMutex = new Mutex(false, AppMutexName, out createdNew);
             if (!appMutex.WaitOne(0))
             {
@@ -59,6 +60,7 @@ namespace stayfocused2
                 }
                 else
                 {
+                    appMutex.ReleaseMutex();
                     Environment.Exit(0);
                 }
             }

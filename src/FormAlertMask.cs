@@ -50,8 +50,8 @@ namespace stayfocused2
             lblor.Location = new Point((this.Width - lblor.Width) / 2, btnDone.Top + btnDone.Height + 30);
 
             btnContinue.Parent = this;
-            btnContinue.Location = new Point((this.Width - btnContinue.Width) / 2, lblor.Top + lblor.Height + 30);
             btnContinue.Text = MyResourceManager.GetInstance("stayfocused2").getString("continue_button");
+            btnContinue.Location = new Point((this.Width - btnContinue.Width) / 2, lblor.Top + lblor.Height + 30);
 
             lblTitle2.Parent = this;
             lblTitle2.TextAlign = ContentAlignment.MiddleCenter;

@@ -516,10 +516,12 @@ namespace stayfocused2
       {
         try
         {
-          // Opening the file checks that it is readable. On failure the message shows and the path
-          // box stays as it was.
-          if (openFileDialog1.OpenFile() != null)
+          // Opening the file checks that it is readable, and the file is closed again. On failure
+          // the message shows and the path box stays as it was.
+          System.IO.Stream opened = openFileDialog1.OpenFile();
+          if (opened != null)
           {
+            opened.Close();
             txtMusic.Text = openFileDialog1.FileName;
           }
         }

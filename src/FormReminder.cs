@@ -54,9 +54,8 @@ namespace stayfocused2
             cbHour.DataSource = hourdatasource;
 
             ArrayList minutedatasource = new ArrayList();
-            // Offers 5 to 55 in steps of 5, each shown with two digits (5 shows as "05"). Zero is
-            // not offered.
-            for (int i = 5; i < 60; i += 5)
+            // Offers 0 to 55 in steps of 5, each shown with two digits (5 shows as "05").
+            for (int i = 0; i < 60; i += 5)
             {
                 minutedatasource.Add(new DictionaryEntry(i, string.Format("{0:D2}", i)));
             }

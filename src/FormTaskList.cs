@@ -812,6 +812,8 @@ namespace stayfocused2
             stringFormat.FormatFlags = StringFormatFlags.MeasureTrailingSpaces;
 
             SizeF layoutSize = graphic.MeasureString(this.lblDate.Text, this.Font, 500, stringFormat);
+            stringFormat.Dispose();
+            graphic.Dispose();
 
             // This computes a left margin that centres the date on the strip: half the strip
             // width, minus half the text width, minus the three buttons before it, minus 40 px.
@@ -1106,6 +1108,7 @@ namespace stayfocused2
 
         void tlp_TaskIsDone(object sender, TaskPanelEventArgs e)
         {
+            _spent = e.task.Spent;
             if (_ft != null)
             {
                 // A running timer is ended through its accept button before the task is marked
@@ -1114,8 +1117,7 @@ namespace stayfocused2
             }
 
             e.task.Status = 2;
-            // _spent holds the value left by the last timer close. If no timer has closed this
-            // run, it is still 0.
+            // _spent holds the value left by the timer closed just above, or else the task's own.
             e.task.Spent = _spent;
             e.task.Save();
 

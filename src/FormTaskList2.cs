@@ -174,7 +174,7 @@ namespace stayfocused2
         {
             this.tslDate.Text = text;
             this._which_day = 0;
-            ShowTaskPanelList(view, 1);
+            ShowTaskPanelList(view, this._task_order_by);
         }
         #endregion
 
@@ -223,6 +223,7 @@ namespace stayfocused2
                 FormUpgradeAlert fva = new FormUpgradeAlert(_res_mgr);
 
                 fva.ShowDialog( this);
+                fva.Dispose();
             }
 
         }
@@ -413,8 +414,8 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.TODAY;
 
-            // Changing the view resets the list order to 1.
-            this.InitizaleTaskPanelList(13022, 1);
+            // The view keeps the order that tsbOrderred set.
+            this.InitizaleTaskPanelList(13022, this._task_order_by);
         }
 
         private void mnuTOMORROW_Click(object sender, EventArgs e)
@@ -422,7 +423,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.TOM;
 
-            this.InitizaleTaskPanelList(13023, 1);
+            this.InitizaleTaskPanelList(13023, this._task_order_by);
         }
 
         private void mnuUPCOMING_Click(object sender, EventArgs e)
@@ -430,7 +431,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.NEXT_SEVEN_DAYS;
 
-            this.InitizaleTaskPanelList(13027, 1);
+            this.InitizaleTaskPanelList(13027, this._task_order_by);
         }
 
         private void mnuSOMEDAY_Click(object sender, EventArgs e)
@@ -438,7 +439,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.NO_DATE;
 
-            this.InitizaleTaskPanelList(13026, 1);
+            this.InitizaleTaskPanelList(13026, this._task_order_by);
         }
 
         private void mnuYESTERDAY_Click(object sender, EventArgs e)
@@ -446,7 +447,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.YESTERDAY;
 
-            this.InitizaleTaskPanelList(13024, 1);
+            this.InitizaleTaskPanelList(13024, this._task_order_by);
         }
 
         private void mnuLatest7DAYS_Click(object sender, EventArgs e)
@@ -454,7 +455,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.LATEST_SEVEN_DAYS;
 
-            this.InitizaleTaskPanelList(13025, 1);
+            this.InitizaleTaskPanelList(13025, this._task_order_by);
         }
         #endregion
         private void flpTaskContainer_Paint(object sender, PaintEventArgs e)
@@ -536,7 +537,7 @@ namespace stayfocused2
             this.tslDate.Text = (sender as ToolStripMenuItem).Text;
             this._which_day = (int)LOCALE.THIS_MONTH;
 
-            this.ShowTaskPanelList(o => flpTaskContainer.InitializeByMonth(DateTime.Now.Month, o), 1);
+            this.ShowTaskPanelList(o => flpTaskContainer.InitializeByMonth(DateTime.Now.Month, o), this._task_order_by);
         }
 
         private void mnuStarred_Click(object sender, EventArgs e)

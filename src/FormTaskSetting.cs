@@ -513,9 +513,11 @@ namespace stayfocused2
                 {
 
                     // OpenFile throws if the first selected file cannot be opened. Control then
-                    // goes to the catch below, and nothing is added.
-                    if (openFileDialog1.OpenFile() != null)
+                    // goes to the catch below, and nothing is added. The opened file is closed again.
+                    System.IO.Stream opened = openFileDialog1.OpenFile();
+                    if (opened != null)
                     {
+                        opened.Close();
                         string[] fileNames = openFileDialog1.FileNames;
 
                         foreach (string fileName in fileNames)
@@ -577,7 +579,6 @@ namespace stayfocused2
             { 
                 Activity activity = new Activity();
                 activity.Path = file;
-                this._activity_list.Items.Add(activity);
               
                 // Add icon to the _file_icons.Imanges
                 _file_icons.Images.Add(activity.Icon);
@@ -592,6 +593,8 @@ namespace stayfocused2
                 // The icon just appended is last, so Count - 1 is its index.
                 ListViewItem item_1 = lvAppData.Items.Add(file, file_name, _file_icons.Images.Count - 1);
                 item_1.Tag = activity;
+                // The activity joins the task only with its list row, so a failure above adds neither.
+                this._activity_list.Items.Add(activity);
             }
             catch (Exception)
             {
@@ -616,11 +619,22 @@ namespace stayfocused2
                 this._desk = new Desktop();
 
             // Picking the same path again leaves the current image in place. Image.FromFile keeps
-            // the file open for as long as the Image lives.
+            // the file open for as long as the Image lives, so the image it replaces is disposed.
             if(this._desk.Wallpaper.Equals(file)) return;
-            // Read 
-            Image obj = Image.FromFile(file);
+            // Read: a file that is no image, or no longer there, gives a message and changes nothing.
+            Image obj;
+            try
+            {
+                obj = Image.FromFile(file);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Error: Could not read file from disk. Original error: " + ex.Message);
+                return;
+            }
             // Display image.	
+            if (this.picWallpaper.Image != null)
+                this.picWallpaper.Image.Dispose();
             this.picWallpaper.Image = obj;
             // Set path of the picture to the 'Desktop' object.
             this._desk.Wallpaper = file;
@@ -639,8 +653,10 @@ namespace stayfocused2
                 try
                 {
 
-                    if (openFileDialog1.OpenFile() != null)
+                    System.IO.Stream opened = openFileDialog1.OpenFile();
+                    if (opened != null)
                     {
+                        opened.Close();
                         string URI = openFileDialog1.FileName;
                         this.AddImageToPictureBox(URI);
                         return;
@@ -659,6 +675,7 @@ namespace stayfocused2
         {
             if (this.picWallpaper.Image != null)
             {
+                this.picWallpaper.Image.Dispose();
                 this.picWallpaper.Image = null;
                 // Dropping _desk also drops the hide-icon state it held.
                 this._desk = null;
@@ -740,14 +757,17 @@ namespace stayfocused2
             }
             else if (_cur_start_date == 11013)
             {
-                _task.Id = this._prev_start_date == this._cur_start_date ? _task.Id : this.picker.Value.ToFileTimeUtc();
+                // The picker's value is local time, which ToFileTime converts to UTC.
+                _task.Id = this._prev_start_date == this._cur_start_date ? _task.Id : this.picker.Value.ToFileTime();
             }
         
 
             // Construct Windows: while the Hide Windows tab has never been opened, the task's
-            // stored windows are kept.
-            if (lvWindows.Items.Count == 0 && _task.Activities != null)
-                this._activity_list.Items.AddRange(_task.Activities.Items.OfType<Window>().ToList());
+            // stored windows are kept. The windows and desktop of an earlier save of a pinned
+            // dialog are taken out first, as they are added again below.
+            List<Window> kept = lvWindows.Items.Count == 0 && _task.Activities != null ? _task.Activities.Items.OfType<Window>().ToList() : new List<Window>();
+            this._activity_list.Items.RemoveAll(a => a is Window || a is Desktop);
+            this._activity_list.Items.AddRange(kept);
             foreach (ListViewItem item in lvWindows.Items)
             {
                 if (item.Checked)

@@ -220,13 +220,14 @@ namespace stayfocused2 {
 			this.Text = _tk.Name;
 			// Hours is only the hour part, so a duration of 24 hours or more loses its days in the
 			// label.
+			// The label and the bar show the time left, as the ticks do.
 			this.tslTime.Text = string.Format("{0:D2}:{1:D2}:{2:D2}"
-				, System.TimeSpan.FromSeconds(this._duration).Hours
-				, System.TimeSpan.FromSeconds(this._duration).Minutes
-				, System.TimeSpan.FromSeconds(this._duration).Seconds);
+				, System.TimeSpan.FromSeconds(this._duration - this._count).Hours
+				, System.TimeSpan.FromSeconds(this._duration - this._count).Minutes
+				, System.TimeSpan.FromSeconds(this._duration - this._count).Seconds);
 			this.time_tick_bar.Minimum = 0;
 			this.time_tick_bar.Maximum = this._duration;
-			this.time_tick_bar.Value = this._count;
+			this.time_tick_bar.Value = this._duration - this._count;
 		}
 		private void tsm95o_Click(object sender, System.EventArgs e) {
 			Opacity = 0.95;
@@ -288,23 +289,30 @@ namespace stayfocused2 {
 		}
 
 		/// <summary>
-		/// Recreates any timer that FormClosed set to null. Maximum is set before Value, so Value
-		/// cannot exceed the old Maximum.
+		/// Recreates any timer that FormClosed set to null, with the interval and handler that the
+		/// designer and Load give it. Maximum is set before Value, so Value cannot exceed the old
+		/// Maximum. The label and the bar show the time left, as the ticks do.
 		/// </summary>
 		public void Init(TaskPanel2 tp, int duration, int CurrentCount) {
-			if (_countdown == null)
+			if (_countdown == null) {
 				_countdown = new System.Windows.Forms.Timer();
-			if (_adsorb_timer == null)
+				_countdown.Interval = 1000;
+				_countdown.Tick += new System.EventHandler(this.countdown_Tick);
+			}
+			if (_adsorb_timer == null) {
 				_adsorb_timer = new System.Windows.Forms.Timer();
+				_adsorb_timer.Enabled = true;
+				_adsorb_timer.Tick += new System.EventHandler(this.adsorb_timer_Tick);
+			}
 			this._tp = tp;
 			Task _tk = this._tp.Tag as Task;
 			this.Text = _tk.Name;
 			this.time_tick_bar.Maximum = this._duration = duration;
-			this.time_tick_bar.Value = this._count = CurrentCount;
+			this.time_tick_bar.Value = this._duration - (this._count = CurrentCount);
 			this.tslTime.Text = string.Format("{0:D2}:{1:D2}:{2:D2}"
-				, System.TimeSpan.FromSeconds(CurrentCount).Hours
-				, System.TimeSpan.FromSeconds(CurrentCount).Minutes
-				, System.TimeSpan.FromSeconds(CurrentCount).Seconds);
+				, System.TimeSpan.FromSeconds(duration - CurrentCount).Hours
+				, System.TimeSpan.FromSeconds(duration - CurrentCount).Minutes
+				, System.TimeSpan.FromSeconds(duration - CurrentCount).Seconds);
 		}
 
 		/// <summary>

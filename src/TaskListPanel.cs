@@ -170,9 +170,10 @@ namespace stayfocused2
             picDotCheck.Left = picDot.Left = 5;
             lblEstimateTime.Left = lblTaskName.Left = picDot.Width + picDot.Left + 2;
 
-            // The hover buttons sit 50px left of the shared button spot.
+            // The hover buttons, and the done label that replaces them, sit 50px left of the
+            // shared button spot.
             pnlButton.Left = btnDone.Left - 50;
-            lblDone.Left = btnDone.Left + 50;
+            lblDone.Left = btnDone.Left - 50;
 
 
             btnFocus.Click += new EventHandler(btnFocus_Click);
@@ -727,7 +728,7 @@ namespace stayfocused2
 
         public void setEstimateTimeLable(string text)
         {
-            lblEstimateTime.Text = string.Format("", text);
+            lblEstimateTime.Text = string.Format("{0}", text);
         }
 
         internal void setRedoButtonShown()

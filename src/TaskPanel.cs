@@ -199,6 +199,9 @@ namespace stayfocused2
             // Each refresh takes out the previous "More..." link before a new one may be added in
             // the open-task branch, so repeated calls do not stack links inside pbAction.
             this.pbAction.Controls.Remove(this._llMoreAction);
+            // The link and menu of the previous refresh are released with it.
+            if (this._llMoreAction != null) this._llMoreAction.Dispose();
+            if (this._MoreActionMenu != null) this._MoreActionMenu.Dispose();
             this.lblTaskName.Text = (this.Tag as Task).Name;
 
             // The task Id doubles as a file-time timestamp in UTC, so the date label shows when
@@ -219,10 +222,11 @@ namespace stayfocused2
             this.pbAction.Visible = true;
 
             this.plResult.Visible = task.Status == 2; //if the task is done, will show result of task interruptions and pomodoros
-            // For a done task the timer is hidden and the name, date and timed labels are disabled
-            // so the finished task reads as locked; an open task gets them enabled and the timer
-            // shown.
-            this.lbltimer.Visible = this.lblDate.Enabled = this.lblTaskName.Enabled = this.lblTimed.Enabled = !(task.Status == 2); //protect to change task info
+            // For a done task the name, date and timed labels are disabled so the finished task
+            // reads as locked; an open task gets them enabled. The timer takes turns with the
+            // action button shown above, so it is hidden.
+            this.lblDate.Enabled = this.lblTaskName.Enabled = this.lblTimed.Enabled = !(task.Status == 2); //protect to change task info
+            this.lbltimer.Visible = false;
 
 
             if (task.Status == 2)
@@ -369,18 +373,21 @@ namespace stayfocused2
 
         #region Show Result of Task
         /// <summary>
-        /// Adds one icon per pomodoro and per interruption to plResult. The old icons are not
-        /// cleared here, so each call adds more.
+        /// Shows one icon per pomodoro and per interruption in plResult, in place of the icons of
+        /// an earlier call.
         /// </summary>
         private void ShowResult()
         {
             int numOfPomodoro = (this.Tag as Task).PomodoroCount;
             int numOfInterruption = (this.Tag as Task).Interruptions;
 
-            // The result panel is 16 px for each icon of the longer row, pomodoros or
-            // interruptions. With 3 pomodoros and 5 interruptions it is 80 px wide. The 1 px gap
-            // between icons is not counted, so the last icons can be clipped.
-            this.plResult.Width = (numOfInterruption >= numOfPomodoro) ? 16 * numOfInterruption : 16 * numOfPomodoro;
+            for (int i = this.plResult.Controls.Count - 1; i >= 0; i--)
+                this.plResult.Controls[i].Dispose();
+
+            // The result panel is 17 px, a 16 px icon and its 1 px gap, for each icon of the
+            // longer row, pomodoros or interruptions. With 3 pomodoros and 5 interruptions it is
+            // 85 px wide.
+            this.plResult.Width = (numOfInterruption >= numOfPomodoro) ? 17 * numOfInterruption : 17 * numOfPomodoro;
 
             int left = 0;
             for (int i = 0; i < numOfPomodoro; i++)

@@ -549,8 +549,8 @@ namespace stayfocused2
 
         public void Continue2Count(int count)
         {
-            // Restarts the count from zero against a new bar maximum. The tick handler still ends
-            // the session at _task.Duration.
+            // Restarts the count from zero against a new bar maximum, at which the tick handler
+            // ends the session.
             _count = 0;
             this.tspbBar.Maximum = count;
             _counting_timer.Enabled = true;
@@ -634,8 +634,10 @@ namespace stayfocused2
         {
             // PerformClick goes through tsbStart_Click. Ready has just cleared _is_started and
             // _is_timer_initialized, so the click builds new timers and resumes the count from
-            // TempEstimatedTime.
+            // TempEstimatedTime. The spent time and interruptions saved by Pause go on too.
             ChangeControlStatus2Ready();
+            _spent = _task.Spent;
+            _interruptions = _task.Interruptions;
             this.tsbStart.PerformClick();
         }
 
@@ -914,11 +916,11 @@ namespace stayfocused2
 
         private void _counting_timer_Tick(object sender, EventArgs e)
         {
-            // _count is compared before it is incremented. With Duration 1500 and a start of 0,
-            // ticks 1 to 1500 move the bar to 1500, and tick 1501 raises TimeIsUpTrigrrer. The bar
-            // is written only in the else branch, so its value stays at or below Duration as long
-            // as the count starts there.
-            if (_count++ == _task.Duration)
+            // _count is compared before it is incremented. With a bar maximum of 1500 (the
+            // Duration) and a start of 0, ticks 1 to 1500 move the bar to 1500, and tick 1501
+            // raises TimeIsUpTrigrrer. The bar is written only in the else branch, so its value
+            // stays at or below its maximum as long as the count starts there.
+            if (_count++ == this.tspbBar.Maximum)
             {
                 _counting_timer.Stop();
                 if (_break_timer != null)

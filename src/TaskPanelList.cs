@@ -90,7 +90,11 @@ namespace stayfocused2
 
     public void DisposeHotkeys()
     {
-      // With the reference gone, LaunchActivies registers no new hotkeys.
+      // The registrations go first, so the running task's end has none left to free. With the
+      // reference gone, LaunchActivies registers no new hotkeys.
+      if (_hotkeys != null)
+        _hotkeys.UnregisterHotkeys();
+      _is_icon_hotkeys_registried = _is_win_hotkeys_registried = false;
       _hotkeys = null;
     }
 
@@ -479,6 +483,7 @@ namespace stayfocused2
       myTemporaryForm.TaskIsContinued += new FormAlertMask.TaskIsContinuedHandler(Form_AlertMask__TaskIsContinued);
 
       myTemporaryForm.ShowDialog();
+      myTemporaryForm.Dispose();
       if (is_done)
         Form_AlertMask_TaskIsDone();
     }
@@ -661,6 +666,14 @@ namespace stayfocused2
     /// </summary>
     private void tp_TaskIsDoneTrigger(TaskPanel2 caller)
     {
+      // Another task that is still running keeps its timer window, desktop, windows and hotkeys.
+      if ((_RunningTP != null) && (_RunningTP.Task.FileId != caller.Task.FileId))
+      {
+        this.InitializeTasks();
+        this.Controls.SetChildIndex(caller, this.Controls.Count);
+        return;
+      }
+
       _RunningTP = null;
 
       if (_timer_ticker_form != null)
@@ -808,6 +821,7 @@ namespace stayfocused2
     private void Delete(TaskPanel2 panel)
     {
       this.Controls.Remove(panel);
+      panel.Dispose();
 
       // The inbox background returns when the last panel is removed, before listeners hear of the
       // delete.

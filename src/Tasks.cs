@@ -444,7 +444,7 @@ namespace stayfocused2
 
         public void Refresh()
         {
-            _instance.Refresh();
+            Initizale();
         }
 
         #region ICloneable 멤버

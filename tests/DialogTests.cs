@@ -143,6 +143,48 @@ namespace stayfocused2.Tests
             Assert.Equal(_notes.Handle.ToInt64(), saved.Activities.Items.OfType<Window>().Single().hWnd);
         }
 
+        [Fact]
+        public void CustomDateIsSavedAsThePickedDayInAnyTimeZone()
+        {
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                FormTaskList2 form = StartMainWindow();
+                Click(form, "tsbAdd");
+                FormTaskSetting dialog = OpenForm<FormTaskSetting>();
+                // A day picked late in the evening, as the calendar gives it.
+                DateTime day = DateTime.Today.AddDays(3);
+                Field<RadioButton>(dialog, "rdCustomzie").Checked = true;
+                Field<DateTimePicker>(dialog, "picker").Value = new DateTime(day.Year, day.Month, day.Day, 23, 0, 0);
+                Field<Button>(dialog, "btnOK").PerformClick();
+
+                Assert.Equal(day, ReadBack(OnlyTaskFile()).StartLocalTime.Date);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        [Fact]
+        public void WallpaperThatIsNoImageOrGoneGivesItsMessage()
+        {
+            string notes = Path.Combine(DataFolder, "notes.txt");
+            File.WriteAllText(notes, "notes");
+            SaveTask("Write report", 0, t => t.Activities.Items.Add(new Desktop { Wallpaper = Path.Combine(DataFolder, "gone.png") }));
+            FormTaskList2 form = StartMainWindow();
+
+            Assert.Single(CloseDialogsWhileShowing(() => Click(Rows(form).Single(), "menuEdit")));
+            FormTaskSetting dialog = OpenForm<FormTaskSetting>();
+            DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { notes }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+            Assert.Single(CloseDialogsWhileShowing(() => Call(dialog, "pictureBox1_DragDrop", null, drop)));
+
+            Assert.Null(Field<PictureBox>(dialog, "picWallpaper").Image);
+        }
+
         private static FormOption OpenOptions(FormTaskList2 form)
         {
             Click(form, "tsbSetOption");

@@ -149,6 +149,18 @@ namespace stayfocused2.Tests
             Assert.True(Delivered(list, Keys.F7));
             Assert.False(_notes.Visible);
             Assert.False(Delivered(list, Keys.F9));
+
+            // Hotkeys turned off in the options while the task runs are freed then, and its end
+            // has none left to free.
+            IMessageFilter hotkeys = list.Hotkeys;
+            Click(form, "tsbSetOption");
+            Field<CheckBox>(OpenForm<FormOption>(), "chkEnableHotkeys").Checked = false;
+            Field<Button>(OpenForm<FormOption>(), "btnOK").PerformClick();
+            System.Windows.Forms.Application.DoEvents();
+            Message m = Message.Create(list.Handle, 0x100, (IntPtr)(int)Keys.F6, IntPtr.Zero);
+            Assert.False(hotkeys.PreFilterMessage(ref m));
+            Click(Rows(form).Single(), "tsbStarAndCheck");
+            Assert.Equal(2, Saved(Rows(form).Single().Task).Status);
         }
 
         /// <summary>
@@ -212,13 +224,25 @@ namespace stayfocused2.Tests
             FormTaskList2 form = StartWithTask();
             TaskPanel2 row = Rows(form).Single();
             Click(row, "tsbStart");
+            Tick(row, "_counting_timer_Tick", 3);
             Click(row, "tsbStart");
             form.Dispose();
 
-            TaskPanel2 again = Rows(StartMainWindow()).Single();
+            FormTaskList2 second = StartMainWindow();
+            TaskPanel2 again = Rows(second).Single();
 
             Assert.Equal(3, again.Task.Status);
             Assert.Equal(1, Field<int>(again, "_interruptions"));
+
+            // Resumed, and running at the next start, it goes on from what the pause saved.
+            Click(again, "tsbStart");
+            second.Dispose();
+            TaskPanel2 running = Rows(StartMainWindow()).Single();
+            Tick(running, "_counting_timer_Tick", 2);
+            Click(running, "tsbStarAndCheck");
+            Task saved = Saved(running.Task);
+            Assert.Equal(5, saved.Spent);
+            Assert.Equal(1, saved.Interruptions);
         }
 
         [Fact]
@@ -240,6 +264,26 @@ namespace stayfocused2.Tests
             Assert.Empty(List(form).SelectedWins);
             Assert.NotEqual(FormWindowState.Minimized, form.WindowState);
             Assert.True(Field<ToolStripTextBox>(row, "tslTaskName").Font.Strikeout);
+        }
+
+        [Fact]
+        public void DoneOnAPausedTaskLeavesTheRunningTaskAlone()
+        {
+            SaveTask("Read mail", 0);
+            FormTaskList2 form = StartWithTask();
+            TaskPanel2 mail = Rows(form).Single(r => r.Task.Name == "Read mail");
+            TaskPanel2 report = Rows(form).Single(r => r.Task.Name == "Write report");
+            Click(mail, "tsbStart");
+            Click(mail, "tsbStart");
+            Click(report, "tsbStart");
+
+            Click(mail, "tsbStarAndCheck");
+
+            Assert.Equal(2, Saved(mail.Task).Status);
+            Assert.Same(report, List(form).RunningTaskPanel);
+            Assert.Equal("Write report", OpenForm<FormTimeTicker2>().Text);
+            Assert.False(Shell.IconsVisible);
+            Assert.False(_notes.Visible);
         }
 
         [Fact]
@@ -365,7 +409,8 @@ namespace stayfocused2.Tests
         [Fact]
         public void WeeklyReminderShowsTheRepeatIcon()
         {
-            SaveTask("Water plants", 0);
+            // A reminder on the hour keeps its time.
+            SaveTask("Water plants", 0, t => t.Reminder = new Reminder { Time = DateTime.Today.AddHours(9) });
             FormTaskList2 form = StartMainWindow();
             TaskPanel2 row = Rows(form).Single();
 
@@ -375,6 +420,7 @@ namespace stayfocused2.Tests
             Field<Button>(reminder, "btnOK").PerformClick();
 
             Assert.Equal(6001, Saved(row.Task).Reminder.RepeatingType);
+            Assert.Equal(TimeSpan.FromHours(9), Saved(row.Task).Reminder.Time.TimeOfDay);
             Assert.True(Field<ToolStripButton>(row, "tsbRepeat").Visible);
             Assert.Equal(MyResourceManager.GetInstance("stayfocused2").getString("once_a_week"), Field<ToolStripButton>(row, "tsbRepeat").ToolTipText);
         }

@@ -36,7 +36,7 @@ namespace stayfocused2.Tests
             SaveTask("three days ago", -3);
             SaveTask("no date", null);
             SaveTask("no date starred", null, t => t.Starred = true);
-            Tasks.Initizale();
+            Tasks.GetInstance().Refresh();
 
             Func<int, string[]> view = code =>
             {
