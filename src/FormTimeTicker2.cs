@@ -218,9 +218,8 @@ namespace stayfocused2 {
 			this._duration = Duration;
 			this._count = Count;
 			this.Text = _tk.Name;
-			// Hours is only the hour part, so a duration of 24 hours or more loses its days in the
-			// label.
-			// The label and the bar show the time left, as the ticks do.
+			// The label and the bar show the time left, as the ticks do. Hours is only the hour
+			// part, so a duration of 24 hours or more loses its days in the label.
 			this.tslTime.Text = string.Format("{0:D2}:{1:D2}:{2:D2}"
 				, System.TimeSpan.FromSeconds(this._duration - this._count).Hours
 				, System.TimeSpan.FromSeconds(this._duration - this._count).Minutes
