@@ -89,10 +89,10 @@ namespace stayfocused2.Tests
             return ReadBack(TaskFile(task));
         }
 
-        private static bool Delivered(TaskPanelList list, Keys key)
+        private static bool Delivered(TaskPanelList list, Keys key, IMessageFilter hotkeys = null)
         {
             Message m = Message.Create(list.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
-            return ((IMessageFilter)list.Hotkeys).PreFilterMessage(ref m);
+            return (hotkeys ?? list.Hotkeys).PreFilterMessage(ref m);
         }
 
         private string[] Opened()
@@ -157,8 +157,7 @@ namespace stayfocused2.Tests
             Field<CheckBox>(OpenForm<FormOption>(), "chkEnableHotkeys").Checked = false;
             Field<Button>(OpenForm<FormOption>(), "btnOK").PerformClick();
             System.Windows.Forms.Application.DoEvents();
-            Message m = Message.Create(list.Handle, 0x100, (IntPtr)(int)Keys.F6, IntPtr.Zero);
-            Assert.False(hotkeys.PreFilterMessage(ref m));
+            Assert.False(Delivered(list, Keys.F6, hotkeys));
             Click(Rows(form).Single(), "tsbStarAndCheck");
             Assert.Equal(2, Saved(Rows(form).Single().Task).Status);
         }
